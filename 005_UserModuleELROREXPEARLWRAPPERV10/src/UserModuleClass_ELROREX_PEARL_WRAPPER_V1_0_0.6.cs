@@ -1189,9 +1189,11 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0
             for( uint i = 0; i < 40; i++ )
                 TOGGLE_STREAM_ON_CHANNEL[i+1].OnDigitalPush.Add( new InputChangeHandlerWrapper( TOGGLE_STREAM_ON_CHANNEL_OnPush_36, false ) );
                 
-            // START_UPCOMING_EVENT already has a push handler added earlier. This line adds a
-            // second one, so one push invokes both.
-            START_UPCOMING_EVENT.OnDigitalPush.Add( new InputChangeHandlerWrapper( START_UPCOMING_EVENT_OnPush_37, false ) );
+            // Each of the ten scheduled-event slots gets the same push handler, which starts the
+            // scheduled event whose slot was pushed.
+            for( uint i = 0; i < 10; i++ )
+                START_SCHEDULED_EVENT[i+1].OnDigitalPush.Add( new InputChangeHandlerWrapper( START_SCHEDULED_EVENT_OnPush_37, false ) );
+                
             for( uint i = 0; i < 8; i++ )
                 SELECT_LAYOUT_ON_CHANNEL[i+1].OnAnalogChange.Add( new InputChangeHandlerWrapper( SELECT_LAYOUT_ON_CHANNEL_OnChange_38, false ) );
                 
