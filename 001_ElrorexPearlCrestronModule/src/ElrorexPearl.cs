@@ -172,10 +172,9 @@ namespace Elrorex.Pearl.CrestronModule
 
         private void SetConnected(bool connected, string status)
         {
-            if (_connected != connected || !_sent.ContainsKey("connected"))
+            if (Changed("connected", connected.ToString()))
             {
                 _connected = connected;
-                _sent["connected"] = connected.ToString();
                 if (!connected)
                     ClearSent();
                 OnConnectedStateChanged?.Invoke(Sender, new SPlusUnsignedAnalogEventArgs(connected ? 1 : 0));
@@ -185,9 +184,10 @@ namespace Elrorex.Pearl.CrestronModule
 
         private void ClearSent()
         {
-            foreach (var key in new List<string>(_sent.Keys))
-                if (key != "connected" && key != "status")
-                    _sent.Remove(key);
+            lock (_sent)
+                foreach (var key in new List<string>(_sent.Keys))
+                    if (key != "connected" && key != "status")
+                        _sent.Remove(key);
         }
 
         /// <summary>
@@ -195,10 +195,13 @@ namespace Elrorex.Pearl.CrestronModule
         /// </summary>
         private bool Changed(string key, string value)
         {
-            if (_sent.TryGetValue(key, out string last) && last == value)
-                return false;
-            _sent[key] = value;
-            return true;
+            lock (_sent)
+            {
+                if (_sent.TryGetValue(key, out string last) && last == value)
+                    return false;
+                _sent[key] = value;
+                return true;
+            }
         }
 
         private void SendString(string key, string value, EventHandler<SPlusStringEventArgs> handler)
@@ -232,6 +235,8 @@ namespace Elrorex.Pearl.CrestronModule
                 if (!_enabled)
                     return;
                 var ident = Request<ElrorexResultDTO<SystemIdentity>>("GET", "/system/ident", null, ElrorexPearlApiQueueItemPriorityLevel.Default);
+                if (!_enabled)
+                    return;
                 if (ident == null)
                 {
                     SetConnected(false, "Error: " + LastError);
