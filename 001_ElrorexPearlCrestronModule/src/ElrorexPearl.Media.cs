@@ -78,7 +78,7 @@ namespace Elrorex.Pearl.CrestronModule
 
         internal static ushort Level(int percent) => (ushort)(Math.Max(0, Math.Min(100, percent)) * 65535 / 100);
 
-        private static string Duration(int seconds) => TimeSpan.FromSeconds(seconds).ToString("hh\\:mm\\:ss");
+        private static string Duration(long seconds) => string.Format("{0:00}:{1:00}:{2:00}", seconds / 3600, seconds / 60 % 60, seconds % 60);
 
         public void EjectExternalDisk()
         {

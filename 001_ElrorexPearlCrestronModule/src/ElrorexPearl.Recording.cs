@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using Elrorex.Pearl.REST;
@@ -15,7 +16,7 @@ namespace Elrorex.Pearl.CrestronModule
     {
         private const int MaxRecorders = 8, MaxStreams = 5;
         private List<Recorder> _recorders = new List<Recorder>();
-        private readonly Dictionary<string, RecorderState> _recorderStates = new Dictionary<string, RecorderState>();
+        private readonly ConcurrentDictionary<string, RecorderState> _recorderStates = new ConcurrentDictionary<string, RecorderState>();
 
         /// <summary>
         /// File name prefix given to a recorder before each start; empty leaves the appliance's own.
@@ -50,19 +51,23 @@ namespace Elrorex.Pearl.CrestronModule
         }
 
         /// <summary>
-        /// Starts (true), stops (false) or, with null, toggles the recorder with the given id.
+        /// Starts (true), stops (false) or, with null, toggles the recorder with the given id: a
+        /// starting or started recorder stops, any other starts. A sent command is taken as the
+        /// recorder's state until the next poll, so a quick second toggle undoes the first.
         /// </summary>
         private void Record(string recorderId, bool? start)
         {
             if (recorderId == null)
                 return;
             _recorderStates.TryGetValue(recorderId, out RecorderState state);
-            var doStart = start ?? state != RecorderState.Started;
+            var doStart = start ?? (state != RecorderState.Started && state != RecorderState.Starting);
             if (doStart && !string.IsNullOrEmpty(RecordingPrefix) &&
                 !Command("PUT", "/recorders/" + recorderId + "/settings", new { filename_prefix = RecordingPrefix }))
                 return;
-            if (Command("POST", "/recorders/" + recorderId + "/control/" + (doStart ? "start" : "stop")))
-                PollSoon();
+            if (!Command("POST", "/recorders/" + recorderId + "/control/" + (doStart ? "start" : "stop")))
+                return;
+            _recorderStates[recorderId] = doStart ? RecorderState.Started : RecorderState.Stopped;
+            PollSoon();
         }
 
         private string RecorderId(int recorder)
@@ -149,9 +154,21 @@ namespace Elrorex.Pearl.CrestronModule
             var id = ChannelId(channel);
             if (id == null)
                 return;
-            var doStart = start ?? !(_publishers.TryGetValue(channel, out List<Publisher> publishers) && publishers.Count > 0 && publishers.All(p => p.Status?.Started == true));
+            _publishers.TryGetValue(channel, out List<Publisher> publishers);
+            publishers = publishers ?? new List<Publisher>();
+            var doStart = start ?? !(publishers.Count > 0 && publishers.All(p => p.Status?.Started == true));
             if (Command("POST", "/channels/" + id + "/publishers/control/" + (doStart ? "start" : "stop")))
-                PollSoon();
+                Started(publishers, doStart);
+        }
+
+        /// <summary>
+        /// Takes a sent start or stop as the publishers' state until the next poll (as Record does).
+        /// </summary>
+        private void Started(IEnumerable<Publisher> publishers, bool started)
+        {
+            foreach (var publisher in publishers)
+                (publisher.Status = publisher.Status ?? new PublisherStatus()).Started = started;
+            PollSoon();
         }
 
         private void Stream(int channel, int stream, bool? start)
@@ -161,7 +178,7 @@ namespace Elrorex.Pearl.CrestronModule
                 return;
             var doStart = start ?? publisher.Status?.Started != true;
             if (Command("POST", "/channels/" + _channels[channel - 1].ID + "/publishers/" + publisher.ID + "/control/" + (doStart ? "start" : "stop")))
-                PollSoon();
+                Started(new[] { publisher }, doStart);
         }
 
         public void StartAllStreamsOnChannel(int channel) => AllStreams(channel, true);
@@ -187,16 +204,41 @@ namespace Elrorex.Pearl.CrestronModule
         }
 
         /// <summary>
-        /// Writes the settings of stream (1-based) of channel; settings.Type is filled in here.
+        /// Writes the settings of stream (1-based) of channel; settings.Type is filled in here, and
+        /// the fields the wrapper has no input for keep the values the appliance has stored.
         /// </summary>
         public void SetStreamSettings(int channel, int stream, FlattenedPublisherSettings settings)
         {
             var publisher = ChannelPublisher(channel, stream);
             if (publisher == null)
                 return;
+            var path = "/channels/" + _channels[channel - 1].ID + "/publishers/" + publisher.ID + "/settings";
             settings.Type = publisher.Type;
-            if (Command("PUT", "/channels/" + _channels[channel - 1].ID + "/publishers/" + publisher.ID + "/settings", settings))
+            KeepStored(settings, Get<FlattenedPublisherSettings>(path));
+            if (Command("PUT", path, settings))
                 PollSoon();
+        }
+
+        private static void KeepStored(FlattenedPublisherSettings s, FlattenedPublisherSettings stored)
+        {
+            if (s.CommonSettings != null && s.CommonSettings.Name == null)
+                s.CommonSettings.Name = stored?.CommonSettings?.Name;
+            if (stored?.RtspSettings != null && s.RtspSettings != null)
+                s.RtspSettings.DisableAudio = stored.RtspSettings.DisableAudio;
+            if (stored?.RtmpSettings != null && s.RtmpSettings != null)
+            {
+                s.RtmpSettings.DisableAudio = stored.RtmpSettings.DisableAudio;
+                s.RtmpSettings.AutoCreated = stored.RtmpSettings.AutoCreated;
+            }
+            if (stored?.RtpUdpSettings != null && s.RtpUdpSettings != null)
+            {
+                var (to, from) = (s.RtpUdpSettings, stored.RtpUdpSettings);
+                (to.UseSap, to.SapIp, to.SapChannel, to.SapPlayGroup) = (from.UseSap, from.SapIp, from.SapChannel, from.SapPlayGroup);
+                (to.LimitBandwidth, to.LimitBandwidthRate) = (from.LimitBandwidth, from.LimitBandwidthRate);
+            }
+            foreach (var (to, from) in new[] { (s.MpegTsRtpSettings, stored?.MpegTsRtpSettings), (s.MpegTsUdpSettings, stored?.MpegTsUdpSettings) })
+                if (to != null && from != null)
+                    (to.LimitBandwidth, to.LimitBandwidthRate) = (from.LimitBandwidth, from.LimitBandwidthRate);
         }
 
         public event EventHandler<SPlusRecorderChangedEventArgs> OnRecorderStateChanged;

@@ -41,10 +41,8 @@ namespace Elrorex.Pearl.CrestronModule
                 Enum.TryParse(cms.Provider, true, out ElrorexCmsProvider provider);
                 SendCount("cms", (int)provider, OnCmsProviderChanged);
             }
-            _current = Get<ElrorexEvent>("/events/current");
-            SendEvent("current", _current, _current?.Finish ?? 0, OnCurrentEventStatusChanged);
-            _upcoming = Get<ElrorexEvent>("/events/upcoming");
-            SendEvent("upcoming", _upcoming, _upcoming?.Start ?? 0, OnUpComingEventStatusChanged);
+            SendEvent("current", ref _current, e => e.Finish, OnCurrentEventStatusChanged);
+            SendEvent("upcoming", ref _upcoming, e => e.Start, OnUpComingEventStatusChanged);
             SendEventList("past", Get<List<ElrorexEvent>>("/events/past"), OnPastEventsCountChanged);
             _scheduled = SendEventList("scheduled", Get<List<ElrorexEvent>>("/events/scheduled"), OnScheduledEventsCountChanged) ?? _scheduled;
         }
@@ -90,12 +88,17 @@ namespace Elrorex.Pearl.CrestronModule
         private static string Time(long unixSeconds) => DateTimeOffset.FromUnixTimeSeconds(unixSeconds).ToLocalTime().ToString("yyyy-MM-dd HH:mm");
 
         /// <summary>
-        /// Sends the whole event when anything but the countdown changed, else only the countdown
-        /// (OnlyTimeUntilEventHasChanged = 1) when that moved.
+        /// Reads /events/&lt;key&gt; into e and sends the whole event when anything but the countdown
+        /// changed, else only the countdown (OnlyTimeUntilEventHasChanged = 1) when that moved. A
+        /// failed request leaves e and the outputs as they were (no event is a null result).
         /// </summary>
-        private void SendEvent(string key, ElrorexEvent e, long countdownTo, EventHandler<SPlusElrorexEventChangedEventArgs> handler)
+        private void SendEvent(string key, ref ElrorexEvent e, Func<ElrorexEvent, long> countdownTo, EventHandler<SPlusElrorexEventChangedEventArgs> handler)
         {
-            var args = EventArgs(e, countdownTo);
+            var dto = Request<ElrorexResultDTO<ElrorexEvent>>("GET", "/events/" + key, null, ElrorexPearlApiQueueItemPriorityLevel.Default);
+            if (dto == null)
+                return;
+            e = dto.Result;
+            var args = EventArgs(e, e == null ? 0 : countdownTo(e));
             var time = args.TimeUntilEvent;
             args.TimeUntilEvent = string.Empty;
             var whole = Changed(key, Newtonsoft.Json.JsonConvert.SerializeObject(args));

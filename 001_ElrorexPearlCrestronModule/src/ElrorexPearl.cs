@@ -146,7 +146,14 @@ namespace Elrorex.Pearl.CrestronModule
             return dto;
         }
 
-        internal string LastError { get; private set; }
+        /// <summary>
+        /// The error of the last failed request made on this thread, so a poll on another thread
+        /// never replaces the one a command reads.
+        /// </summary>
+        internal string LastError { get => _lastError; private set => _lastError = value; }
+
+        [ThreadStatic]
+        private static string _lastError;
 
         internal T Get<T>(string path) => Request<ElrorexResultDTO<T>>("GET", path, null, ElrorexPearlApiQueueItemPriorityLevel.Default) is ElrorexResultDTO<T> dto ? dto.Result : default;
 

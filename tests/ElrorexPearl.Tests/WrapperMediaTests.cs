@@ -88,7 +88,7 @@ namespace ElrorexPearl.Tests
         public void J11_PreviewUrlsServeTheAppliancesImages()
         {
             using var w = new WrapperRun();
-            w.Expect("CHANNEL_LAYOUT_COUNT", 3, 2);
+            w.Expect("OUTPUT_SOURCE_STRING", "Overflow room", 2);
             var input = (string)w.Host.Get("INPUT_PREVIEW_URL", 1);
             Assert.Equal(FromDevice(w, "/inputs/hdmi-a/preview"), Http.GetByteArrayAsync(input).Result);
             Assert.Equal(FromDevice(w, "/outputs/hdmi-2/preview"), Http.GetByteArrayAsync((string)w.Host.Get("OUTPUT_PREVIEW_URL", 2)).Result);
