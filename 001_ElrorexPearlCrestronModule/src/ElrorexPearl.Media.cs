@@ -104,7 +104,7 @@ namespace Elrorex.Pearl.CrestronModule
                 var input = inputs[i - 1];
                 var status = statuses.FirstOrDefault(s => s.ID == input.ID)?.Status;
                 UpdatePreviewUrl("input:" + i, "/inputs/" + input.ID + "/preview", url => _cws.UpdateInputPreviewUrl(i, url));
-                var type = input.Type;
+                var typeKey = KeyOf(Keys.InputTypeKeyValueMap, (int)input.Type);
                 SendArgs("input:" + i, new SPlusInputChangedEventArgs
                 {
                     InputNumber = (ushort)i,
@@ -113,8 +113,8 @@ namespace Elrorex.Pearl.CrestronModule
                     IsAudio = (ushort)(input.IsAudio ? 1 : 0),
                     IsVideo = (ushort)(input.IsVideo ? 1 : 0),
                     Resolution = status?.Video?.Resolution ?? string.Empty,
-                    Type = KeyOf(Keys.InputTypeKeyValueMap, (int)type),
-                    TypeFeedback = (ushort)Keys.InputTypeKeyValueMap[KeyOf(Keys.InputTypeKeyValueMap, (int)type)],
+                    Type = typeKey,
+                    TypeFeedback = (ushort)Keys.InputTypeKeyValueMap[typeKey],
                     HasSignal = (ushort)(status?.Video?.State == "ok" || status?.Audio?.State == "ok" ? 1 : 0),
                 }, OnInputStateChanged);
                 var levels = status?.Audio?.Levels;
