@@ -129,7 +129,7 @@ namespace Elrorex.Pearl.CrestronModule
         private void UpdatePreviewUrl(string key, string path, Action<string> update)
         {
             if (Changed("preview:" + key, path))
-                update("/api/v2.0" + path);
+                update(Api + path);
         }
 
         private void PollOutputs()

@@ -54,14 +54,14 @@ namespace Elrorex.Pearl.CrestronModule
             SendCount(key, events.Count, countHandler);
             for (var i = 1; i <= Math.Min(events.Count, MaxEvents); i++)
             {
-                var args = EventArgs(events[i - 1], 0);
+                var args = EventChangedArgs(events[i - 1], 0);
                 args.EventNumber = (ushort)i;
                 SendArgs(key + ":" + i, args, OnEventStatusChanged);
             }
             return events;
         }
 
-        internal static SPlusElrorexEventChangedEventArgs EventArgs(ElrorexEvent e, long countdownTo)
+        internal static SPlusElrorexEventChangedEventArgs EventChangedArgs(ElrorexEvent e, long countdownTo)
         {
             if (e == null)
                 return new SPlusElrorexEventChangedEventArgs { EventTitle = "", EventStartTime = "", EventEndTime = "", Status = "", Tags = "", TimeUntilEvent = "" };
@@ -98,7 +98,7 @@ namespace Elrorex.Pearl.CrestronModule
             if (dto == null)
                 return;
             e = dto.Result;
-            var args = EventArgs(e, e == null ? 0 : countdownTo(e));
+            var args = EventChangedArgs(e, e == null ? 0 : countdownTo(e));
             var time = args.TimeUntilEvent;
             args.TimeUntilEvent = string.Empty;
             var whole = Changed(key, Newtonsoft.Json.JsonConvert.SerializeObject(args));
@@ -181,7 +181,7 @@ namespace Elrorex.Pearl.CrestronModule
             }
             PresetRecalled(true, "Preset " + preset.Name + " recalled");
             if (reply.Result?.RebootRequired == true)
-                OnPresetRecallWillReboot?.Invoke(Sender, System.EventArgs.Empty);
+                OnPresetRecallWillReboot?.Invoke(Sender, EventArgs.Empty);
             PollSoon();
         }
 

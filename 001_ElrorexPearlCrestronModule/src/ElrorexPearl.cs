@@ -15,9 +15,10 @@ namespace Elrorex.Pearl.CrestronModule
     /// into change events, the commands, and the CWS handler that serves its preview images. Events
     /// are raised with Sender as their sender and only when a value differs from the last one sent.
     /// </summary>
-    public partial class ElrorexPearl : IDisposable
+    public partial class ElrorexPearl
     {
         private const string Api = "/api/v2.0";
+        private const int PollIntervalMs = 1000;
         private readonly ElrorexPearlApiClient _client = new ElrorexPearlApiClient();
         private readonly Dictionary<string, string> _sent = new Dictionary<string, string>();
         private readonly object _pollLock = new object();
@@ -66,7 +67,6 @@ namespace Elrorex.Pearl.CrestronModule
         /// </summary>
         public object Sender { get; set; }
 
-        public int PollIntervalMs { get; set; } = 1000;
 
         public string Address { get => _client.Address; set => _client.Address = value; }
 
@@ -311,12 +311,6 @@ namespace Elrorex.Pearl.CrestronModule
             var port = HttpCwsServer.Port;
             return string.Format("http://{0}{1}/cws/elrorex/{2}/{3}", new EthernetInformationHelper().GetLANAddress(),
                 port == 80 || port == 0 ? string.Empty : ":" + port, Uri.EscapeDataString(InstanceId), route);
-        }
-
-        public void Dispose()
-        {
-            Enabled = false;
-            _cwsServer.Unregister();
         }
 
         public event EventHandler<SPlusUnsignedAnalogEventArgs> OnConnectedStateChanged;

@@ -71,7 +71,7 @@ namespace Crestron.SimplSharp.WebScripting
     public sealed class HttpCwsServer
     {
         static readonly object Sync = new object();
-        static readonly List<(string Prefix, IHttpCwsHandler Handler, HttpCwsServer Owner)> Active = new List<(string, IHttpCwsHandler, HttpCwsServer)>();
+        static readonly List<(string Prefix, IHttpCwsHandler Handler)> Active = new List<(string, IHttpCwsHandler)>();
         static HttpListener _listener;
 
         readonly string _basePath;
@@ -92,7 +92,7 @@ namespace Crestron.SimplSharp.WebScripting
                 var route = (_basePath.TrimEnd('/') + "/" + (routePrefix ?? "").Trim('/'), handler);
                 _routes.Add(route);
                 if (_registered)
-                    Active.Add((route.Item1, handler, this));
+                    Active.Add(route);
             }
         }
 
@@ -109,18 +109,9 @@ namespace Crestron.SimplSharp.WebScripting
                     return false;
                 }
                 foreach (var (prefix, handler) in _routes)
-                    Active.Add((prefix, handler, this));
+                    Active.Add((prefix, handler));
                 _registered = true;
                 return true;
-            }
-        }
-
-        public void Unregister()
-        {
-            lock (Sync)
-            {
-                Active.RemoveAll(r => r.Owner == this);
-                _registered = false;
             }
         }
 
