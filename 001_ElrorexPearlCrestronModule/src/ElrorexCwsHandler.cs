@@ -331,7 +331,7 @@ namespace Elrorex.Pearl.CrestronModule
         private void ServeSuccessfulResponse(HttpCwsContext context, byte[] previewImage)
         {
             context.Response.StatusCode = 200;
-            context.Response.ContentType = "media/jpeg";
+            context.Response.ContentType = "image/jpeg";
             // The status and headers are flushed before the body bytes are written to the output
             // stream, then the response is ended.
             context.Response.Flush();
@@ -443,10 +443,12 @@ namespace Elrorex.Pearl.CrestronModule
         public void SetInputCount(int newCount)
         {
             // Remove image Urls, images, and enabled flags for any inputs above the number specified
-            foreach (var kvp in _inputPreviewEnabled.Where(kvp => kvp.Key > newCount).ToList())
-                _inputPreviewEnabled.Remove(kvp.Key);
-            foreach (var kvp in _inputPreviewImages.Where(kvp => kvp.Key > newCount).ToList())
-                _inputPreviewImages.Remove(kvp.Key);
+            lock (_inputPollLock)
+                foreach (var kvp in _inputPreviewEnabled.Where(kvp => kvp.Key > newCount).ToList())
+                    _inputPreviewEnabled.Remove(kvp.Key);
+            lock (_inputPreviewImages)
+                foreach (var kvp in _inputPreviewImages.Where(kvp => kvp.Key > newCount).ToList())
+                    _inputPreviewImages.Remove(kvp.Key);
             foreach (var kvp in _inputPreviewUrls.Where(kvp => kvp.Key > newCount).ToList())
                 _inputPreviewUrls.Remove(kvp.Key);
         }
@@ -454,10 +456,12 @@ namespace Elrorex.Pearl.CrestronModule
         public void SetOutputCount(int newCount)
         {
             // Remove image Urls, images, and enabled flags for any outputs above the number specified
-            foreach (var kvp in _outputPreviewEnabled.Where(kvp => kvp.Key > newCount).ToList())
-                _outputPreviewEnabled.Remove(kvp.Key);
-            foreach (var kvp in _outputPreviewImages.Where(kvp => kvp.Key > newCount).ToList())
-                _outputPreviewImages.Remove(kvp.Key);
+            lock (_outputPollLock)
+                foreach (var kvp in _outputPreviewEnabled.Where(kvp => kvp.Key > newCount).ToList())
+                    _outputPreviewEnabled.Remove(kvp.Key);
+            lock (_outputPreviewImages)
+                foreach (var kvp in _outputPreviewImages.Where(kvp => kvp.Key > newCount).ToList())
+                    _outputPreviewImages.Remove(kvp.Key);
             foreach (var kvp in _outputPreviewUrls.Where(kvp => kvp.Key > newCount).ToList())
                 _outputPreviewUrls.Remove(kvp.Key);
         }
@@ -468,17 +472,21 @@ namespace Elrorex.Pearl.CrestronModule
         public void SetChannelCount(int newCount)
         {
             // Remove image Urls, images, and enabled flags for any channels above the number specified
-            foreach (var kvp in _channelPreviewEnabled.Where(kvp => kvp.Key > newCount).ToList())
-                _channelPreviewEnabled.Remove(kvp.Key);
-            foreach (var kvp in _channelPreviewImages.Where(kvp => kvp.Key > newCount).ToList())
-                _channelPreviewImages.Remove(kvp.Key);
+            lock (_channelPollLock)
+                foreach (var kvp in _channelPreviewEnabled.Where(kvp => kvp.Key > newCount).ToList())
+                    _channelPreviewEnabled.Remove(kvp.Key);
+            lock (_channelPreviewImages)
+                foreach (var kvp in _channelPreviewImages.Where(kvp => kvp.Key > newCount).ToList())
+                    _channelPreviewImages.Remove(kvp.Key);
             foreach (var kvp in _channelPreviewUrls.Where(kvp => kvp.Key > newCount).ToList())
                 _channelPreviewUrls.Remove(kvp.Key);
 
-            foreach (var kvp in _layoutPreviewEnabled.Where(kvp => kvp.Key > newCount).ToList())
-                _layoutPreviewEnabled.Remove(kvp.Key);
-            foreach (var kvp in _layoutPreviewImages.Where(kvp => kvp.Key > newCount).ToList())
-                _layoutPreviewImages.Remove(kvp.Key);
+            lock (_layoutPollLock)
+                foreach (var kvp in _layoutPreviewEnabled.Where(kvp => kvp.Key > newCount).ToList())
+                    _layoutPreviewEnabled.Remove(kvp.Key);
+            lock (_layoutPreviewImages)
+                foreach (var kvp in _layoutPreviewImages.Where(kvp => kvp.Key > newCount).ToList())
+                    _layoutPreviewImages.Remove(kvp.Key);
             foreach (var kvp in _layoutPreviewUrls.Where(kvp => kvp.Key > newCount).ToList())
                 _layoutPreviewUrls.Remove(kvp.Key);
         }
@@ -490,18 +498,20 @@ namespace Elrorex.Pearl.CrestronModule
         public void SetChannelLayoutCount(int channel, int newCount)
         {
             // Remove image Urls, images, and enabled flags for any layouts above the number specified
-            if (_layoutPreviewEnabled.TryGetValue(channel, out Dictionary<int, bool> layouts))
-            {
-                // Remove any that are now over the new count.
-                foreach (var kvp in layouts.Where(kv => kv.Key > newCount).ToList())
-                    layouts.Remove(kvp.Key);
-            }
-            if (_layoutPreviewImages.TryGetValue(channel, out Dictionary<int, byte[]> layoutImages))
-            {
-                // Remove any that are now over the new count.
-                foreach (var kvp in layoutImages.Where(kv => kv.Key > newCount).ToList())
-                    layoutImages.Remove(kvp.Key);
-            }
+            lock (_layoutPollLock)
+                if (_layoutPreviewEnabled.TryGetValue(channel, out Dictionary<int, bool> layouts))
+                {
+                    // Remove any that are now over the new count.
+                    foreach (var kvp in layouts.Where(kv => kv.Key > newCount).ToList())
+                        layouts.Remove(kvp.Key);
+                }
+            lock (_layoutPreviewImages)
+                if (_layoutPreviewImages.TryGetValue(channel, out Dictionary<int, byte[]> layoutImages))
+                {
+                    // Remove any that are now over the new count.
+                    foreach (var kvp in layoutImages.Where(kv => kv.Key > newCount).ToList())
+                        layoutImages.Remove(kvp.Key);
+                }
             if (_layoutPreviewUrls.TryGetValue(channel, out Dictionary<int, string> layoutUrls))
             {
                 // Remove any that are now over the new count.
@@ -512,17 +522,20 @@ namespace Elrorex.Pearl.CrestronModule
 
         public bool GetInputPreview(int inputNumber, out byte[] previewImage)
         {
-            return _inputPreviewImages.TryGetValue(inputNumber, out previewImage);
+            lock (_inputPreviewImages)
+                return _inputPreviewImages.TryGetValue(inputNumber, out previewImage);
         }
 
         public bool GetOutputPreview(int outputNumber, out byte[] previewImage)
         {
-            return _outputPreviewImages.TryGetValue(outputNumber, out previewImage);
+            lock (_outputPreviewImages)
+                return _outputPreviewImages.TryGetValue(outputNumber, out previewImage);
         }
 
         public bool GetChannelPreview(int channelNumber, out byte[] previewImage)
         {
-            return _channelPreviewImages.TryGetValue(channelNumber, out previewImage);
+            lock (_channelPreviewImages)
+                return _channelPreviewImages.TryGetValue(channelNumber, out previewImage);
         }
 
         /// <summary>
@@ -531,8 +544,11 @@ namespace Elrorex.Pearl.CrestronModule
         /// </summary>
         public bool GetLayoutPreview(int channelNumber, int layoutNumber, out byte[] previewImage)
         {
-            if (_layoutPreviewImages.TryGetValue(channelNumber, out Dictionary<int, byte[]> layouts))
-                return layouts.TryGetValue(layoutNumber, out previewImage);
+            lock (_layoutPreviewImages)
+            {
+                if (_layoutPreviewImages.TryGetValue(channelNumber, out Dictionary<int, byte[]> layouts))
+                    return layouts.TryGetValue(layoutNumber, out previewImage);
+            }
 
             previewImage = null;
             return false;
@@ -544,26 +560,35 @@ namespace Elrorex.Pearl.CrestronModule
         /// </summary>
         public void UpdateInputPreview(int inputNumber, byte[] previewImage)
         {
-            if (_inputPreviewImages.ContainsKey(inputNumber))
-                _inputPreviewImages[inputNumber] = previewImage;
-            else
-                _inputPreviewImages.Add(inputNumber, previewImage);
+            lock (_inputPreviewImages)
+            {
+                if (_inputPreviewImages.ContainsKey(inputNumber))
+                    _inputPreviewImages[inputNumber] = previewImage;
+                else
+                    _inputPreviewImages.Add(inputNumber, previewImage);
+            }
         }
 
         public void UpdateOutputPreview(int outputNumber, byte[] previewImage)
         {
-            if (_outputPreviewImages.ContainsKey(outputNumber))
-                _outputPreviewImages[outputNumber] = previewImage;
-            else
-                _outputPreviewImages.Add(outputNumber, previewImage);
+            lock (_outputPreviewImages)
+            {
+                if (_outputPreviewImages.ContainsKey(outputNumber))
+                    _outputPreviewImages[outputNumber] = previewImage;
+                else
+                    _outputPreviewImages.Add(outputNumber, previewImage);
+            }
         }
 
         public void UpdateChannelPreview(int channelNumber, byte[] previewImage)
         {
-            if (_channelPreviewImages.ContainsKey(channelNumber))
-                _channelPreviewImages[channelNumber] = previewImage;
-            else
-                _channelPreviewImages.Add(channelNumber, previewImage);
+            lock (_channelPreviewImages)
+            {
+                if (_channelPreviewImages.ContainsKey(channelNumber))
+                    _channelPreviewImages[channelNumber] = previewImage;
+                else
+                    _channelPreviewImages.Add(channelNumber, previewImage);
+            }
         }
 
         /// <summary>
@@ -571,20 +596,23 @@ namespace Elrorex.Pearl.CrestronModule
         /// </summary>
         public void UpdateLayoutPreview(int channelNumber, int layoutNumber, byte[] previewImage)
         {
-            if (_layoutPreviewImages.ContainsKey(channelNumber))
+            lock (_layoutPreviewImages)
             {
-                if (_layoutPreviewImages[channelNumber] != null)
+                if (_layoutPreviewImages.ContainsKey(channelNumber))
                 {
-                    if (_layoutPreviewImages[channelNumber].ContainsKey(layoutNumber))
-                        _layoutPreviewImages[channelNumber][layoutNumber] = previewImage;
+                    if (_layoutPreviewImages[channelNumber] != null)
+                    {
+                        if (_layoutPreviewImages[channelNumber].ContainsKey(layoutNumber))
+                            _layoutPreviewImages[channelNumber][layoutNumber] = previewImage;
+                        else
+                            _layoutPreviewImages[channelNumber].Add(layoutNumber, previewImage);
+                    }
                     else
-                        _layoutPreviewImages[channelNumber].Add(layoutNumber, previewImage);
+                        _layoutPreviewImages[channelNumber] = new Dictionary<int, byte[]> { { layoutNumber, previewImage } };
                 }
                 else
-                    _layoutPreviewImages[channelNumber] = new Dictionary<int, byte[]> { { layoutNumber, previewImage } };
+                    _layoutPreviewImages.Add(channelNumber, new Dictionary<int, byte[]> { { layoutNumber, previewImage } });
             }
-            else
-                _layoutPreviewImages.Add(channelNumber, new Dictionary<int, byte[]> { { layoutNumber, previewImage } });
         }
 
         /// <summary>

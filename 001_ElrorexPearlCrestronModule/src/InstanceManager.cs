@@ -106,7 +106,7 @@ namespace Elrorex.Pearl.CrestronModule
         /// </summary>
         internal static SPlusLogProvider GetLogger(string instanceId)
         {
-            lock (_instanceLock)
+            lock (_loggingLevelSwitchLock)
             {
                 if (_loggers.TryGetValue(instanceId, out SPlusLogProvider log))
                 {
@@ -122,8 +122,7 @@ namespace Elrorex.Pearl.CrestronModule
         }
 
         /// <summary>
-        /// Uses _loggingLevelSwitchLock rather than _instanceLock, so it can run concurrently with
-        /// GetLogger adding entries to _loggers.
+        /// Uses _loggingLevelSwitchLock, the lock GetLogger adds entries to _loggers under.
         /// </summary>
         internal static void SetDebugEnabled(string instanceId, bool enabled)
         {

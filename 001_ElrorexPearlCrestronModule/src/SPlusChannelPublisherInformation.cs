@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace Elrorex.Pearl.CrestronModule
 {
     /// <summary>
-    /// Per-publisher lists read by 1-based index; each getter returns a fixed default past the end
-    /// of its list.
+    /// Per-publisher lists read by 1-based index; each getter returns a fixed default for index 0
+    /// and past the end of its list.
     /// </summary>
     public class SPlusChannelPublisherInformation
     {
@@ -35,28 +35,27 @@ namespace Elrorex.Pearl.CrestronModule
         public List<string> StreamingState { get => _streamingState; set => _streamingState = value; }
 
         /// <summary>
-        /// Index 0 gives -1, which passes the bounds check and then throws on the list indexer, so
-        /// the control language must count from 1.
+        /// Indexes count from 1, as in the control language; index 0 returns the default too.
         /// </summary>
-        public string GetStreamingState(ushort index) => index - 1 < StreamingState.Count ? StreamingState[index - 1] : "Publisher not setup";
+        public string GetStreamingState(ushort index) => index > 0 && index - 1 < StreamingState.Count ? StreamingState[index - 1] : "Publisher not setup";
 
-        public string GetStreamingType(ushort index) => index - 1 < StreamingType.Count ? StreamingType[index - 1] : "Publisher not setup";
+        public string GetStreamingType(ushort index) => index > 0 && index - 1 < StreamingType.Count ? StreamingType[index - 1] : "Publisher not setup";
 
-        public string GetStreamName(ushort index) => index - 1 < StreamNames.Count ? StreamNames[index - 1] : string.Empty;
+        public string GetStreamName(ushort index) => index > 0 && index - 1 < StreamNames.Count ? StreamNames[index - 1] : string.Empty;
 
         /// <summary>
         /// Positions past the end read as zero duration, so an unset publisher shows 00:00:00.
         /// </summary>
-        public string GetStreamDuration(ushort index) => index - 1 < StreamDuration.Count ? StreamDuration[index - 1] : "00:00:00";
+        public string GetStreamDuration(ushort index) => index > 0 && index - 1 < StreamDuration.Count ? StreamDuration[index - 1] : "00:00:00";
 
         /// <summary>
         /// Numeric getters return 0 for publishers that are not set up.
         /// </summary>
-        public ushort GetStreamsActive(ushort index) => index - 1 < StreamsActive.Count ? StreamsActive[index - 1] : (ushort)0;
+        public ushort GetStreamsActive(ushort index) => index > 0 && index - 1 < StreamsActive.Count ? StreamsActive[index - 1] : (ushort)0;
 
-        public ushort GetStreamingTypeFeedback(ushort index) => index - 1 < StreamingTypeFeedback.Count ? StreamingTypeFeedback[index - 1] : (ushort)0;
+        public ushort GetStreamingTypeFeedback(ushort index) => index > 0 && index - 1 < StreamingTypeFeedback.Count ? StreamingTypeFeedback[index - 1] : (ushort)0;
 
-        public ushort GetStreamingStateFeedback(ushort index) => index - 1 < StreamingStateFeedback.Count ? StreamingStateFeedback[index - 1] : (ushort)0;
+        public ushort GetStreamingStateFeedback(ushort index) => index > 0 && index - 1 < StreamingStateFeedback.Count ? StreamingStateFeedback[index - 1] : (ushort)0;
 
         private List<string> _streamingType = new List<string>();
         private List<ushort> _streamsActive = new List<ushort>();

@@ -82,6 +82,9 @@ namespace ElrorexPearl.Tests
             w.Type("SELECT_LAYOUT_ON_CHANNEL[1]=7");
             w.Expect("ERROR_MESSAGE", "Channel 1 has no layout 7");
             Assert.Equal(2, w.Host.Get("CHANNEL_ACTIVE_LAYOUT_FEEDBACK", 1));
+
+            // Index 0, what an unset analog input gives, reads as no layout, as past the end does.
+            Assert.Equal("", new Elrorex.Pearl.CrestronModule.SPlusChannelLayoutInformation().GetLayoutName(0));
         }
 
         [Fact]
@@ -91,6 +94,7 @@ namespace ElrorexPearl.Tests
             w.Expect("OUTPUT_SOURCE_STRING", "Overflow room", 2);
             var input = (string)w.Host.Get("INPUT_PREVIEW_URL", 1);
             Assert.Equal(FromDevice(w, "/inputs/hdmi-a/preview"), Http.GetByteArrayAsync(input).Result);
+            Assert.Equal("image/jpeg", Http.GetAsync(input).Result.Content.Headers.ContentType.MediaType);
             Assert.Equal(FromDevice(w, "/outputs/hdmi-2/preview"), Http.GetByteArrayAsync((string)w.Host.Get("OUTPUT_PREVIEW_URL", 2)).Result);
             Assert.Equal(FromDevice(w, "/channels/1/preview"), Http.GetByteArrayAsync((string)w.Host.Get("CHANNEL_PREVIEW_URL", 1)).Result);
             Assert.Equal(FromDevice(w, "/channels/2/layouts/3/preview"), Http.GetByteArrayAsync((string)w.Host.Get("CHANNEL_LAYOUT_PREVIEW_URL", 13)).Result);

@@ -105,6 +105,9 @@ namespace ElrorexPearl.Tests
             w.Expect("CHANNEL_PUBLISHER_STREAMINGSTATE", "Stopped", 2);
             lock (w.Device.State)
                 Assert.DoesNotContain(w.Device.State.Channels[0].Publishers, p => p.Started);
+
+            // Index 0, what an unset analog input gives, reads as the default, as past the end does.
+            Assert.Equal("Publisher not setup", new Elrorex.Pearl.CrestronModule.SPlusChannelPublisherInformation().GetStreamingState(0));
         }
 
         [Fact]
