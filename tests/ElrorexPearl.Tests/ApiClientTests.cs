@@ -45,6 +45,15 @@ namespace ElrorexPearl.Tests
         }
 
         [Fact]
+        public void LayoutsReadTwiceAreTheSameKeys()
+        {
+            var first = _client.Send<LayoutsDTO>("GET", Api + "/channels/1/layouts", null, ElrorexPearlApiQueueItemPriorityLevel.User, out _).Result;
+            var second = _client.Send<LayoutsDTO>("GET", Api + "/channels/1/layouts", null, ElrorexPearlApiQueueItemPriorityLevel.User, out _).Result;
+
+            Assert.Equal(first.Count, new HashSet<Elrorex.Pearl.REST.Schema.LayoutInformation>(first.Concat(second)).Count);
+        }
+
+        [Fact]
         public void WrongPasswordIsUnauthorized()
         {
             _client.Password = "wrong";

@@ -49,6 +49,11 @@ namespace Elrorex.Pearl.REST.Schema
                    Active == other.Active;
         }
 
+        public override int GetHashCode()
+        {
+            return HashCode.Combine(ID, Name, Active);
+        }
+
         public static bool operator ==(LayoutInformation left, LayoutInformation right)
         {
             // The default comparer handles nulls on either side before calling Equals.
