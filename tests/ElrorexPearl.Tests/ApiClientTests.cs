@@ -45,12 +45,15 @@ namespace ElrorexPearl.Tests
         }
 
         [Fact]
-        public void LayoutsReadTwiceAreTheSameKeys()
+        public void LayoutsAndPublishersReadTwiceAreTheSameKeys()
         {
             var first = _client.Send<LayoutsDTO>("GET", Api + "/channels/1/layouts", null, ElrorexPearlApiQueueItemPriorityLevel.User, out _).Result;
             var second = _client.Send<LayoutsDTO>("GET", Api + "/channels/1/layouts", null, ElrorexPearlApiQueueItemPriorityLevel.User, out _).Result;
-
             Assert.Equal(first.Count, new HashSet<Elrorex.Pearl.REST.Schema.LayoutInformation>(first.Concat(second)).Count);
+
+            var publishers = _client.Send<ElrorexResultDTO<List<Elrorex.Pearl.REST.Schema.Publisher>>>("GET", Api + "/channels/1/publishers", null, ElrorexPearlApiQueueItemPriorityLevel.User, out _).Result;
+            var again = _client.Send<ElrorexResultDTO<List<Elrorex.Pearl.REST.Schema.Publisher>>>("GET", Api + "/channels/1/publishers", null, ElrorexPearlApiQueueItemPriorityLevel.User, out _).Result;
+            Assert.Equal(publishers.Count, new HashSet<Elrorex.Pearl.REST.Schema.Publisher>(publishers.Concat(again)).Count);
         }
 
         [Fact]

@@ -59,6 +59,11 @@ namespace Elrorex.Pearl.REST.Schema
                    EqualityComparer<FlattenedPublisherSettings>.Default.Equals(Settings, other.Settings);
         }
 
+        public override int GetHashCode()
+        {
+            return HashCode.Combine(ID, Name, Type, Status, Settings);
+        }
+
         public static bool operator ==(Publisher left, Publisher right)
         {
             // The default comparer returns true for two nulls and false for one null before it
