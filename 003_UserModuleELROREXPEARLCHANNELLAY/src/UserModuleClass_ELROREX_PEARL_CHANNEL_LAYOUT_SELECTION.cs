@@ -88,11 +88,6 @@ namespace UserModule_ELROREX_PEARL_CHANNEL_LAYOUT_SELECTION
                 __context__.SourceCodeLine = 56;
                 GILOCALINPUTSELECTED = (ushort) ( GILASTINPUTSELECTED ) ; 
                 
-                __context__.SourceCodeLine = 58;
-                // Pulses the switch output at index GICURRENTINPUTSELECTED, using the value it
-                // holds when this line runs.
-                Functions.Pulse ( 1, SWITCH_TO_INPUT [ GICURRENTINPUTSELECTED] ) ; 
-                
                 __context__.SourceCodeLine = 61;
                 // Updates the selection only when the device has reported an input (index > 0) and
                 // that input differs from the current one. Otherwise the indicators and the
@@ -113,6 +108,10 @@ namespace UserModule_ELROREX_PEARL_CHANNEL_LAYOUT_SELECTION
                     GICURRENTINPUTSELECTED = (ushort) ( GILOCALINPUTSELECTED ) ; 
                     }
                 
+                __context__.SourceCodeLine = 58;
+                // Pulses the switch output of the selection as updated above, so a newly reported
+                // input is switched to on this press.
+                Functions.Pulse ( 1, SWITCH_TO_INPUT [ GICURRENTINPUTSELECTED] ) ; 
                 
             }
             catch ( System.Exception  __splus_exception )

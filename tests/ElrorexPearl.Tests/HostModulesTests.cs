@@ -64,10 +64,10 @@ namespace ElrorexPearl.Tests
             m.WaitForLine("SWITCH_TO_INPUT[3] = 0");
             Assert.Equal(new[] { "SWITCH_TO_INPUT[3] = 1", "SWITCH_TO_INPUT[3] = 0" }, m.Take());
 
-            // A report of input 5 followed by a switch moves the selection to 5.
+            // A report of input 5 followed by a switch moves the selection to 5 and switches to it.
             m.Type("INPUT_ACTIVE[5]=1", "INPUT_ACTIVE[5]=0", "SWITCH_TO_SELECTED=1");
-            m.WaitForLine("SWITCH_TO_INPUT[3] = 0");
-            Assert.Equal(new[] { "1", "0" }, m.Of("SWITCH_TO_INPUT[3]"));
+            m.WaitForLine("SWITCH_TO_INPUT[5] = 0");
+            Assert.Equal(new[] { "1", "0" }, m.Of("SWITCH_TO_INPUT[5]"));
             Assert.Equal(new[] { "0" }, m.Of("INPUT_SELECTED[3]"));
             Assert.Equal(new[] { "1" }, m.Of("INPUT_SELECTED[5]"));
             Assert.Equal(4, m.Lines.Length);
