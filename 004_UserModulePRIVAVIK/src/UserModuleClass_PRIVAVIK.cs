@@ -268,6 +268,9 @@ namespace UserModule_PRIVAVIK
                         __context__.SourceCodeLine = 118;
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt( (INPUT_IS_VIDEO[ GIPERIPHERALINPUTINDEX ] .Value == 1) ))  ) ) 
                             { 
+                            // A full list (all ten slots taken) leaves out the inputs after it.
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( (PIINDEX > 10) ))  ) ) 
+                                continue;
                             __context__.SourceCodeLine = 120;
                             VIDEO_INPUT_HAS_SIGNAL[ PIINDEX ] .Value = (ushort) ( INPUT_HAS_SIGNAL[ GIPERIPHERALINPUTINDEX ] .Value ) ; 
                             __context__.SourceCodeLine = 121;
@@ -343,6 +346,8 @@ namespace UserModule_PRIVAVIK
                         
                         else 
                             { 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( (TINDEX > 10) ))  ) ) 
+                                continue;
                             __context__.SourceCodeLine = 164;
                             // The audio branch has no preview-enable or is-audio output, so
                             // neither is written for inputs placed here.
@@ -410,6 +415,8 @@ namespace UserModule_PRIVAVIK
                     
                     else 
                         { 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt( (NIINDEX > 10) ))  ) ) 
+                            continue;
                         __context__.SourceCodeLine = 205;
                         NETWORK_INPUT_HAS_SIGNAL[ NIINDEX ] .Value = (ushort) ( INPUT_HAS_SIGNAL[ GIPERIPHERALINPUTINDEX ] .Value ) ; 
                         __context__.SourceCodeLine = 206;

@@ -120,6 +120,28 @@ namespace ElrorexPearl.Tests
         }
 
         [Fact]
+        public void Privavik_AFullListLeavesOutLaterInputsOfItsKind()
+        {
+            var m = new Running("PRIVAVIK");
+            for (var n = 1; n <= 11; n++)
+                Report(m, n, 1, true, false, "HDMI " + n, "embedded");
+            for (var n = 12; n <= 22; n++)
+                Report(m, n, 4, false, false, "Cam " + n, "rtsp");
+            Report(m, 23, 2, false, true, "USB mic", "usb");
+            m.Expect("VIDEO_INPUT_COUNT_FEEDBACK", 0, 10);
+            m.Expect("NETWORK_INPUT_COUNT_FEEDBACK", 0, 10);
+            m.Expect("AUDIO_INPUT_NAME", 1, "USB mic");
+            Assert.DoesNotContain(m.Lines, l => l.Contains("HDMI 11") || l.Contains("Cam 22"));
+
+            // The cameras turn out to be audio: the audio list fills in turn and the network list empties.
+            for (var n = 12; n <= 22; n++)
+                m.Type($"INPUT_TYPE_FEEDBACK[{n}]=2");
+            m.Expect("AUDIO_INPUT_COUNT_FEEDBACK", 0, 10);
+            m.Expect("NETWORK_INPUT_COUNT_FEEDBACK", 0, 0);
+            m.Expect("AUDIO_INPUT_NAME", 10, "Cam 21");
+        }
+
+        [Fact]
         public void Privavik_TypeZeroInputTakesNoSlot()
         {
             var m = new Running("PRIVAVIK");
