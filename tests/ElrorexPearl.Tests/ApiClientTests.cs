@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Elrorex.Pearl.REST;
 using Elrorex.Pearl.REST.DTO;
+using Elrorex.Pearl.REST.Schema;
 using PearlDevice;
 using Xunit;
 
@@ -49,11 +50,11 @@ namespace ElrorexPearl.Tests
         {
             var first = _client.Send<LayoutsDTO>("GET", Api + "/channels/1/layouts", null, ElrorexPearlApiQueueItemPriorityLevel.User, out _).Result;
             var second = _client.Send<LayoutsDTO>("GET", Api + "/channels/1/layouts", null, ElrorexPearlApiQueueItemPriorityLevel.User, out _).Result;
-            Assert.Equal(first.Count, new HashSet<Elrorex.Pearl.REST.Schema.LayoutInformation>(first.Concat(second)).Count);
+            Assert.Equal(first.Count, new HashSet<LayoutInformation>(first.Concat(second)).Count);
 
-            var publishers = _client.Send<ElrorexResultDTO<List<Elrorex.Pearl.REST.Schema.Publisher>>>("GET", Api + "/channels/1/publishers", null, ElrorexPearlApiQueueItemPriorityLevel.User, out _).Result;
-            var again = _client.Send<ElrorexResultDTO<List<Elrorex.Pearl.REST.Schema.Publisher>>>("GET", Api + "/channels/1/publishers", null, ElrorexPearlApiQueueItemPriorityLevel.User, out _).Result;
-            Assert.Equal(publishers.Count, new HashSet<Elrorex.Pearl.REST.Schema.Publisher>(publishers.Concat(again)).Count);
+            var publishers = _client.Send<ElrorexResultDTO<List<Publisher>>>("GET", Api + "/channels/1/publishers", null, ElrorexPearlApiQueueItemPriorityLevel.User, out _).Result;
+            var again = _client.Send<ElrorexResultDTO<List<Publisher>>>("GET", Api + "/channels/1/publishers", null, ElrorexPearlApiQueueItemPriorityLevel.User, out _).Result;
+            Assert.Equal(publishers.Count, new HashSet<Publisher>(publishers.Concat(again)).Count);
         }
 
         [Fact]
