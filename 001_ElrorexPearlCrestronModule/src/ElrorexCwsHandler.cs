@@ -449,8 +449,9 @@ namespace Elrorex.Pearl.CrestronModule
             lock (_inputPreviewImages)
                 foreach (var kvp in _inputPreviewImages.Where(kvp => kvp.Key > newCount).ToList())
                     _inputPreviewImages.Remove(kvp.Key);
-            foreach (var kvp in _inputPreviewUrls.Where(kvp => kvp.Key > newCount).ToList())
-                _inputPreviewUrls.Remove(kvp.Key);
+            lock (_inputPreviewUrls)
+                foreach (var kvp in _inputPreviewUrls.Where(kvp => kvp.Key > newCount).ToList())
+                    _inputPreviewUrls.Remove(kvp.Key);
         }
 
         public void SetOutputCount(int newCount)
@@ -462,8 +463,9 @@ namespace Elrorex.Pearl.CrestronModule
             lock (_outputPreviewImages)
                 foreach (var kvp in _outputPreviewImages.Where(kvp => kvp.Key > newCount).ToList())
                     _outputPreviewImages.Remove(kvp.Key);
-            foreach (var kvp in _outputPreviewUrls.Where(kvp => kvp.Key > newCount).ToList())
-                _outputPreviewUrls.Remove(kvp.Key);
+            lock (_outputPreviewUrls)
+                foreach (var kvp in _outputPreviewUrls.Where(kvp => kvp.Key > newCount).ToList())
+                    _outputPreviewUrls.Remove(kvp.Key);
         }
 
         /// <summary>
@@ -478,8 +480,9 @@ namespace Elrorex.Pearl.CrestronModule
             lock (_channelPreviewImages)
                 foreach (var kvp in _channelPreviewImages.Where(kvp => kvp.Key > newCount).ToList())
                     _channelPreviewImages.Remove(kvp.Key);
-            foreach (var kvp in _channelPreviewUrls.Where(kvp => kvp.Key > newCount).ToList())
-                _channelPreviewUrls.Remove(kvp.Key);
+            lock (_channelPreviewUrls)
+                foreach (var kvp in _channelPreviewUrls.Where(kvp => kvp.Key > newCount).ToList())
+                    _channelPreviewUrls.Remove(kvp.Key);
 
             lock (_layoutPollLock)
                 foreach (var kvp in _layoutPreviewEnabled.Where(kvp => kvp.Key > newCount).ToList())
@@ -487,8 +490,9 @@ namespace Elrorex.Pearl.CrestronModule
             lock (_layoutPreviewImages)
                 foreach (var kvp in _layoutPreviewImages.Where(kvp => kvp.Key > newCount).ToList())
                     _layoutPreviewImages.Remove(kvp.Key);
-            foreach (var kvp in _layoutPreviewUrls.Where(kvp => kvp.Key > newCount).ToList())
-                _layoutPreviewUrls.Remove(kvp.Key);
+            lock (_layoutPreviewUrls)
+                foreach (var kvp in _layoutPreviewUrls.Where(kvp => kvp.Key > newCount).ToList())
+                    _layoutPreviewUrls.Remove(kvp.Key);
         }
 
         /// <summary>
@@ -512,12 +516,13 @@ namespace Elrorex.Pearl.CrestronModule
                     foreach (var kvp in layoutImages.Where(kv => kv.Key > newCount).ToList())
                         layoutImages.Remove(kvp.Key);
                 }
-            if (_layoutPreviewUrls.TryGetValue(channel, out Dictionary<int, string> layoutUrls))
-            {
-                // Remove any that are now over the new count.
-                foreach (var kvp in layoutUrls.Where(kv => kv.Key > newCount).ToList())
-                    layoutUrls.Remove(kvp.Key);
-            }
+            lock (_layoutPreviewUrls)
+                if (_layoutPreviewUrls.TryGetValue(channel, out Dictionary<int, string> layoutUrls))
+                {
+                    // Remove any that are now over the new count.
+                    foreach (var kvp in layoutUrls.Where(kv => kv.Key > newCount).ToList())
+                        layoutUrls.Remove(kvp.Key);
+                }
         }
 
         public bool GetInputPreview(int inputNumber, out byte[] previewImage)
@@ -621,28 +626,31 @@ namespace Elrorex.Pearl.CrestronModule
         /// </summary>
         public void UpdateInputPreviewUrl(int inputNumber, string previewUrl)
         {
-            if (_inputPreviewUrls.ContainsKey(inputNumber))
-                _inputPreviewUrls[inputNumber] = previewUrl;
-            else
-                _inputPreviewUrls.Add(inputNumber, previewUrl);
+            lock (_inputPreviewUrls)
+                if (_inputPreviewUrls.ContainsKey(inputNumber))
+                    _inputPreviewUrls[inputNumber] = previewUrl;
+                else
+                    _inputPreviewUrls.Add(inputNumber, previewUrl);
             TryGetInputPreviewImageFromPearl(inputNumber, false);
         }
 
         public void UpdateOutputPreviewUrl(int outputNumber, string previewUrl)
         {
-            if (_outputPreviewUrls.ContainsKey(outputNumber))
-                _outputPreviewUrls[outputNumber] = previewUrl;
-            else
-                _outputPreviewUrls.Add(outputNumber, previewUrl);
+            lock (_outputPreviewUrls)
+                if (_outputPreviewUrls.ContainsKey(outputNumber))
+                    _outputPreviewUrls[outputNumber] = previewUrl;
+                else
+                    _outputPreviewUrls.Add(outputNumber, previewUrl);
             TryGetOutputPreviewImageFromPearl(outputNumber, false);
         }
 
         public void UpdateChannelPreviewUrl(int channelNumber, string previewUrl)
         {
-            if (_channelPreviewUrls.ContainsKey(channelNumber))
-                _channelPreviewUrls[channelNumber] = previewUrl;
-            else
-                _channelPreviewUrls.Add(channelNumber, previewUrl);
+            lock (_channelPreviewUrls)
+                if (_channelPreviewUrls.ContainsKey(channelNumber))
+                    _channelPreviewUrls[channelNumber] = previewUrl;
+                else
+                    _channelPreviewUrls.Add(channelNumber, previewUrl);
             TryGetChannelPreviewImageFromPearl(channelNumber, false);
         }
 
@@ -654,20 +662,21 @@ namespace Elrorex.Pearl.CrestronModule
         {
             try
             {
-                if (_layoutPreviewUrls.ContainsKey(channelNumber))
-                {
-                    if (_layoutPreviewUrls[channelNumber] != null)
+                lock (_layoutPreviewUrls)
+                    if (_layoutPreviewUrls.ContainsKey(channelNumber))
                     {
-                        if (_layoutPreviewUrls[channelNumber].ContainsKey(layoutNumber))
-                            _layoutPreviewUrls[channelNumber][layoutNumber] = previewUrl;
+                        if (_layoutPreviewUrls[channelNumber] != null)
+                        {
+                            if (_layoutPreviewUrls[channelNumber].ContainsKey(layoutNumber))
+                                _layoutPreviewUrls[channelNumber][layoutNumber] = previewUrl;
+                            else
+                                _layoutPreviewUrls[channelNumber].Add(layoutNumber, previewUrl);
+                        }
                         else
-                            _layoutPreviewUrls[channelNumber].Add(layoutNumber, previewUrl);
+                            _layoutPreviewUrls[channelNumber] = new Dictionary<int, string> { { layoutNumber, previewUrl } };
                     }
                     else
-                        _layoutPreviewUrls[channelNumber] = new Dictionary<int, string> { { layoutNumber, previewUrl } };
-                }
-                else
-                    _layoutPreviewUrls.Add(channelNumber, new Dictionary<int, string> { { layoutNumber, previewUrl } });
+                        _layoutPreviewUrls.Add(channelNumber, new Dictionary<int, string> { { layoutNumber, previewUrl } });
             }
             catch (Exception ex)
             {
@@ -750,7 +759,11 @@ namespace Elrorex.Pearl.CrestronModule
         {
             try
             {
-                if (_inputPreviewUrls.TryGetValue(inputNumber, out string url))
+                string url;
+                bool known;
+                lock (_inputPreviewUrls)
+                    known = _inputPreviewUrls.TryGetValue(inputNumber, out url);
+                if (known)
                 {
                     // An empty or null URL counts as success with placeholder bytes, so callers
                     // stop looking and serve them.
@@ -784,7 +797,11 @@ namespace Elrorex.Pearl.CrestronModule
         {
             try
             {
-                if (_outputPreviewUrls.TryGetValue(outputNumber, out string url))
+                string url;
+                bool known;
+                lock (_outputPreviewUrls)
+                    known = _outputPreviewUrls.TryGetValue(outputNumber, out url);
+                if (known)
                 {
                     if (String.IsNullOrEmpty(url))
                     {
@@ -816,7 +833,11 @@ namespace Elrorex.Pearl.CrestronModule
         {
             try
             {
-                if (_channelPreviewUrls.TryGetValue(channelNumber, out string url))
+                string url;
+                bool known;
+                lock (_channelPreviewUrls)
+                    known = _channelPreviewUrls.TryGetValue(channelNumber, out url);
+                if (known)
                 {
                     if (String.IsNullOrEmpty(url))
                     {
@@ -856,8 +877,12 @@ namespace Elrorex.Pearl.CrestronModule
         {
             try
             {
-                if (_layoutPreviewUrls.TryGetValue(channelNumber, out Dictionary<int, string> layouts) &&
-                    layouts.TryGetValue(layoutNumber, out string url))
+                string url = null;
+                bool known;
+                lock (_layoutPreviewUrls)
+                    known = _layoutPreviewUrls.TryGetValue(channelNumber, out Dictionary<int, string> layouts) &&
+                        layouts.TryGetValue(layoutNumber, out url);
+                if (known)
                 {
                     if (String.IsNullOrEmpty(url))
                     {
