@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ElrorexPearl.Tests
 {
-    /// <summary>J17 and J18: the SIMPL+ modules 003 and 004 driven through the host as typed lines.</summary>
+    /// <summary>J17 and J18: the layout selection and input sorter modules driven through the host as typed lines.</summary>
     public class HostModulesTests
     {
         /// <summary>A started module and the output lines it printed, as the host prints them.</summary>

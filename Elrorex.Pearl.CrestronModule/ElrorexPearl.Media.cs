@@ -72,7 +72,7 @@ namespace Elrorex.Pearl.CrestronModule
         private static string Size(long bytes) => (bytes / 1e9).ToString("0.0") + " GB";
 
         /// <summary>
-        /// The text of a 002 key map whose number is value, or an empty string.
+        /// The text of a REST key map whose number is value, or an empty string.
         /// </summary>
         internal static string KeyOf(Dictionary<string, int> map, int value) => map.FirstOrDefault(kvp => kvp.Value == value).Key ?? string.Empty;
 
