@@ -869,11 +869,11 @@ namespace Elrorex.Pearl.CrestronModule
         }
 
         /// <summary>
-        /// isFirstRequest plays the same role as isUserRequest elsewhere: true from ProcessRequest
-        /// (high priority), false from polling and URL updates (low). Both the channel and the
-        /// layout must have a stored URL; otherwise the method returns false.
+        /// isUserRequest is true from ProcessRequest (high priority), false from polling and URL
+        /// updates (low). Both the channel and the layout must have a stored URL; otherwise the
+        /// method returns false.
         /// </summary>
-        private bool TryGetChannelLayoutPreviewImageFromPearl(int channelNumber, int layoutNumber, bool isFirstRequest)
+        private bool TryGetChannelLayoutPreviewImageFromPearl(int channelNumber, int layoutNumber, bool isUserRequest)
         {
             try
             {
@@ -892,7 +892,7 @@ namespace Elrorex.Pearl.CrestronModule
                     }
                     _log.Debug("Fetching image for channel layout from pearl: {url}", url);
                     var result = Device.SendApi(url, 10,
-                        isFirstRequest ? ElrorexPearlApiQueueItemPriorityLevel.High : ElrorexPearlApiQueueItemPriorityLevel.Low, false);
+                        isUserRequest ? ElrorexPearlApiQueueItemPriorityLevel.High : ElrorexPearlApiQueueItemPriorityLevel.Low, false);
                     if (result.Success)
                     {
                         UpdateLayoutPreview(channelNumber, layoutNumber, result.BodyBytes);

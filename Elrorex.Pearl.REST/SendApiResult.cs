@@ -5,12 +5,12 @@ namespace Elrorex.Pearl.REST
     public class SendApiResult
     {
         /// <summary>
-        /// item1 becomes BodyString and item2 Success; BodyBytes stays null until assigned.
+        /// BodyBytes stays null until assigned.
         /// </summary>
-        public SendApiResult(string item1, bool item2)
+        public SendApiResult(string bodyString, bool success)
         {
-            BodyString = item1;
-            Success = item2;
+            BodyString = bodyString;
+            Success = success;
         }
 
         private string _bodyString;
