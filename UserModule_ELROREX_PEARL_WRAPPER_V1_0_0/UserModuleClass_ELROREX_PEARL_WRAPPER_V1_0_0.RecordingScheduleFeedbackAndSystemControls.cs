@@ -7,7 +7,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
         /// this try/finally pattern.
         /// </summary>
         public void HANDLEONRECORDERSTATECHANGED(object __sender__, Elrorex.Pearl.CrestronModule.SPlusRecorderChangedEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 595;
@@ -44,7 +43,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void HANDLEONEVENTSTATUSCHANGED(object __sender__, Elrorex.Pearl.CrestronModule.SPlusElrorexEventChangedEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 613;
@@ -95,7 +93,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void HANDLEONPRESETSTATECHANGED(object __sender__, Elrorex.Pearl.CrestronModule.SPlusPresetChangedEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 640;
@@ -117,7 +114,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
         /// clamping or checks.
         /// </summary>
         public void ONINPUTSCOUNTCHANGEDHANDLER(object __sender__, Elrorex.Pearl.CrestronModule.SPlusUnsignedAnalogEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 649;
@@ -127,7 +123,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void ONOUTPUTSCOUNTCHANGEDHANDLER(object __sender__, Elrorex.Pearl.CrestronModule.SPlusUnsignedAnalogEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 653;
@@ -137,7 +132,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void ONCHANNELSCOUNTCHANGEDHANDLER(object __sender__, Elrorex.Pearl.CrestronModule.SPlusUnsignedAnalogEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 657;
@@ -147,7 +141,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void ONRECORDERSCOUNTCHANGEDHANDLER(object __sender__, Elrorex.Pearl.CrestronModule.SPlusUnsignedAnalogEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 661;
@@ -157,7 +150,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void ONPASTEVENTSCOUNTCHANGEDHANDLER(object __sender__, Elrorex.Pearl.CrestronModule.SPlusUnsignedAnalogEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 665;
@@ -167,7 +159,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void ONSCHEDULEDEVENTSCOUNTCHANGEDHANDLER(object __sender__, Elrorex.Pearl.CrestronModule.SPlusUnsignedAnalogEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 670;
@@ -177,7 +168,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void ONPRESETSCOUNTCHANGEDHANDLER(object __sender__, Elrorex.Pearl.CrestronModule.SPlusUnsignedAnalogEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 675;
@@ -187,7 +177,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void ONUPCOMINGEVENTSTATUSCHANGEDHANDLER(object __sender__, Elrorex.Pearl.CrestronModule.SPlusElrorexEventChangedEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 // The countdown is written before the early return, so frequent tick-only updates
@@ -221,7 +210,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void ONCURRENTEVENTSTATUSCHANGEDHANDLER(object __sender__, Elrorex.Pearl.CrestronModule.SPlusElrorexEventChangedEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 // This has the same ordering as the upcoming event handler. The time-until-end
@@ -260,7 +248,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void ONEVENTCREATEDHANDLER(object __sender__, Elrorex.Pearl.CrestronModule.SPlusElrorexEventResultEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 715;
@@ -285,7 +272,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void ONEVENTERRORSTATEHANDLER(object __sender__, Elrorex.Pearl.CrestronModule.SPlusElrorexEventResultEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 729;
@@ -307,7 +293,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
         /// library.
         /// </summary>
         public void ONCMSPROVIDERCHANGEDHANDLER(object __sender__, Elrorex.Pearl.CrestronModule.SPlusUnsignedAnalogEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 738;
@@ -317,7 +302,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void HANDLEONINPUTAUDIOLEVELCHANGED(object __sender__, Elrorex.Pearl.CrestronModule.SPlusAudioLevelChangedEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 743;
@@ -334,7 +318,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void HANDLEONCHANNELAUDIOLEVELCHANGED(object __sender__, Elrorex.Pearl.CrestronModule.SPlusAudioLevelChangedEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 752;
@@ -351,7 +334,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void ONPRESETRECALLMESSAGEHANDLER(object __sender__, Elrorex.Pearl.CrestronModule.SPlusStringEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 761;
@@ -361,7 +343,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
             }
         }
         public void ONPRESETRECALLEDHANDLER(object __sender__, Elrorex.Pearl.CrestronModule.SPlusUnsignedAnalogEventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 766;
@@ -383,7 +364,6 @@ namespace UserModule_ELROREX_PEARL_WRAPPER_V1_0_0 {
         /// done by whatever logic is wired to this pulse.
         /// </summary>
         public void ONPRESETRECALLWILLREBOOTHANDLER(object __sender__, System.EventArgs ARGS) {
-            _ = (Elrorex.Pearl.CrestronModule.SPlusElrorexPearl)__sender__;
             try {
                 Crestron.Logos.SplusObjects.SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 778;
