@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ElrorexPearl.Tests
 {
-    /// <summary>J17 and J18: the layout selection and input sorter modules driven through the host as typed lines.</summary>
+    /// <summary>The layout selection and input sorter modules driven through the host as typed lines.</summary>
     public class HostModulesTests
     {
         /// <summary>A started module and the output lines it printed, as the host prints them.</summary>

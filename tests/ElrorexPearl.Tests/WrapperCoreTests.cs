@@ -4,7 +4,7 @@ using Xunit;
 
 namespace ElrorexPearl.Tests
 {
-    /// <summary>J1 to J6: the wrapper connects, takes its settings, reports identity and status,
+    /// <summary>The wrapper connects, takes its settings, reports identity and status,
     /// passes debug messages on and sends the system commands.</summary>
     public class WrapperCoreTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ElrorexPearl.Tests
 {
-    /// <summary>J7 to J11: storage, inputs, outputs, channels and layouts, and preview images served
+    /// <summary>Storage, inputs, outputs, channels and layouts, and preview images served
     /// through the processor's web server.</summary>
     public class WrapperMediaTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace ElrorexPearl.Tests
 {
-    /// <summary>J12 to J14: recorders and recording, streaming, and stream management.</summary>
+    /// <summary>Recorders and recording, streaming, and stream management.</summary>
     public class WrapperRecordingTests
     {
         static void Press(WrapperRun w, string signal) => w.Type(signal + "=1", signal + "=0");

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace ElrorexPearl.Tests
 {
-    /// <summary>J15 and J16: presets and the CMS schedule through the wrapper, and the rules they rest on.</summary>
+    /// <summary>Presets and the CMS schedule through the wrapper, and the rules they rest on.</summary>
     public class WrapperScheduleTests
     {
         static int Count(WrapperRun w, string request) { lock (w.Device.State) return w.Device.Requests.Count(r => r == request); }
